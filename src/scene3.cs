@@ -49,9 +49,9 @@ public class scene3 : MonoBehaviour
 			// along with it after the last bowl.
 			GameManager.Instance.Counter1 = counter;
 		// Each tween names the next step as a string callback on this object, so renaming any
-		// method here silently breaks the chain. This bowl's sequence is OilIn, then FloorIn, then
-		// ColourIn, then BeaterIn, then BowlOut.
-		iTween.MoveTo (GameObject.Find ("bowl"+counter), iTween.Hash ("x", 0.25f, "y", -2.06f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "OilIn", "oncompletetarget", gameObject));
+		// method here silently breaks the chain. This bowl's sequence is ShowerIn, then OilIn, then
+		// FloorIn, then ColourIn, then BeaterIn, then BowlOut.
+		iTween.MoveTo (GameObject.Find ("bowl"+counter), iTween.Hash ("x", 0.25f, "y", -2.06f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "ShowerIn", "oncompletetarget", gameObject));
 		}
 		else
 		{
