@@ -4,7 +4,7 @@ public class scene8 : MonoBehaviour
 {
 	private void Start()
 	{
-		// The buttons stay inactive while they fly in. ssf turns them back on once the last one
+		// The buttons stay inactive while they fly in. ButtonsTrue turns them back on once the last one
 		// lands.
 		GameObject.Find("replay").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("home").GetComponent<tk2dButton>().enabled = false;
@@ -52,7 +52,7 @@ public class scene8 : MonoBehaviour
 		TsAdsManager.ShowChartboost();
 		this.particles();
 		// The buttons arrive one after another: replay's move ends in move2 (home), home's in
-		// move3 (rateUs), and rateUs's in ssf. Each move takes 1 s, so all are usable about 3 s
+		// move3 (rateUs), and rateUs's in ButtonsTrue. Each move takes 1 s, so all are usable about 3 s
 		// after this call.
 		iTween.MoveTo(GameObject.Find("replay"), iTween.Hash(new object[]
 		{
@@ -157,7 +157,7 @@ public class scene8 : MonoBehaviour
 			"easeType",
 			iTween.EaseType.easeOutBounce,
 			"oncomplete",
-			"ssf",
+			"ButtonsTrue",
 			"oncompletetarget",
 			base.gameObject
 		}));
@@ -189,7 +189,7 @@ public class scene8 : MonoBehaviour
 		}));
 	}
 
-	public void ssf()
+	public void ButtonsTrue()
 	{
 		GameObject.Find("replay").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("home").GetComponent<tk2dButton>().enabled = true;
