@@ -14,7 +14,7 @@ public class scene7 : MonoBehaviour
 		this.ScaleCounter = 0f;
 		// The small pieces stay still until each one has been filled.
 		this.FalseAnimation();
-		base.Invoke("MoldIn", 1f);
+		Invoke("MoldIn", 1f);
 	}
 
 	public void MoldIn()
@@ -42,14 +42,14 @@ public class scene7 : MonoBehaviour
 				"oncomplete",
 				"addDrag1",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		else
 		{
 			this.counter = 0;
 			GameManager.Instance.Counter1 = this.counter;
-			base.Invoke("BowlOut", 0.5f);
+			Invoke("BowlOut", 0.5f);
 		}
 	}
 
@@ -76,7 +76,7 @@ public class scene7 : MonoBehaviour
 			"oncomplete",
 			"ParticlesPlay",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -100,7 +100,7 @@ public class scene7 : MonoBehaviour
 			"oncomplete",
 			"BowlSeedha",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		// Shrinks relative to its current size, so five pours take 0.5 off each axis. The 2.5 s
 		// shrink ends before the 3.5 s fill.
@@ -119,7 +119,7 @@ public class scene7 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -146,7 +146,7 @@ public class scene7 : MonoBehaviour
 			"oncomplete",
 			"BowlBack",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -165,7 +165,7 @@ public class scene7 : MonoBehaviour
 			"oncomplete",
 			"addDrag2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -198,7 +198,7 @@ public class scene7 : MonoBehaviour
 			"oncomplete",
 			"MoldIn",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -217,14 +217,14 @@ public class scene7 : MonoBehaviour
 			"oncomplete",
 			"Step20",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
 	public void Step20()
 	{
 		Debug.Log(" Next Button Comes in the Scene 7 ..... Making Mold Shapes ");
-		base.Invoke("next1", 1f);
+		Invoke("next1", 1f);
 	}
 
 	public void next1()
@@ -243,7 +243,7 @@ public class scene7 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -271,10 +271,6 @@ public class scene7 : MonoBehaviour
 	{
 		// Set every frame, so the scene keeps landscape.
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-	}
-
-	public scene7()
-	{
 	}
 
 	public int counter;

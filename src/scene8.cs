@@ -9,7 +9,7 @@ public class scene8 : MonoBehaviour
 		GameObject.Find("replay").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("home").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("rateUs").GetComponent<tk2dButton>().enabled = false;
-		base.Invoke("addDrag1", 1f);
+		Invoke("addDrag1", 1f);
 	}
 
 	public void addDrag1()
@@ -37,14 +37,14 @@ public class scene8 : MonoBehaviour
 			"oncomplete",
 			"Step20",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
 	public void Step20()
 	{
 		Debug.Log(" Next Button Comes in the SCene 8  ....  Shapes in Molds ... Drag");
-		base.Invoke("next11", 1f);
+		Invoke("next11", 1f);
 	}
 
 	public void next11()
@@ -67,7 +67,7 @@ public class scene8 : MonoBehaviour
 			"oncomplete",
 			"move2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		// The pulse up to 1.1 and the spin below loop without end.
 		iTween.ScaleTo(GameObject.Find("replay"), iTween.Hash(new object[]
@@ -114,7 +114,7 @@ public class scene8 : MonoBehaviour
 			"oncomplete",
 			"move3",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("home"), iTween.Hash(new object[]
 		{
@@ -159,7 +159,7 @@ public class scene8 : MonoBehaviour
 			"oncomplete",
 			"ButtonsTrue",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("rateUs"), iTween.Hash(new object[]
 		{

@@ -11,7 +11,7 @@ public class selection : MonoBehaviour
 			GameObject.Find("Button" + i).GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find("Button" + i).GetComponent<BoxCollider>().enabled = false;
 		}
-		base.Invoke("ButtonsTrue", 1f);
+		Invoke("ButtonsTrue", 1f);
 	}
 
 	public void ButtonsTrue()
@@ -40,9 +40,5 @@ public class selection : MonoBehaviour
 	private void Update()
 	{
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-	}
-
-	public selection()
-	{
 	}
 }
