@@ -27,11 +27,10 @@ public class scene2 : MonoBehaviour {
         if (counter < 4)
         {
             GameManager.Instance.Counter1 = counter;
-            GameObject bo = GameObject.Find("bowl" + counter);
             // Only the position is targeted; whichever of ShowerIn or the later steps runs next is
             // chosen by name through iTween's oncomplete, so renaming a step method silently
             // breaks the chain.
-            iTween.MoveTo(bo, iTween.Hash("x", 0.25f, "y", -2.06f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "ShowerIn", "oncompletetarget", this.gameObject));
+            iTween.MoveTo(GameObject.Find("bowl" + counter), iTween.Hash("x", 0.25f, "y", -2.06f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "ShowerIn", "oncompletetarget", this.gameObject));
         }
         else
         {
@@ -44,8 +43,7 @@ public class scene2 : MonoBehaviour {
     }
     public void ShowerIn()
     {
-        GameObject wa =GameObject.Find("water" + counter);
-        iTween.MoveTo(wa, iTween.Hash("x", 3.62f, "y", -1.37f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "WaterButtonTrue", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("water" + counter), iTween.Hash("x", 3.62f, "y", -1.37f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "WaterButtonTrue", "oncompletetarget", this.gameObject));
     }
     public void WaterButtonTrue()
     {
@@ -70,8 +68,7 @@ public class scene2 : MonoBehaviour {
 
     public void WaterButtonMove()
     {
-        GameObject button = GameObject.Find("WaterButton" + counter);
-        iTween.MoveTo(button, iTween.Hash("x", 13f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "addDrag1", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("WaterButton" + counter), iTween.Hash("x", 13f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "addDrag1", "oncompletetarget", this.gameObject));
     }
     public void addDrag1()
     {
@@ -84,39 +81,34 @@ public class scene2 : MonoBehaviour {
     public void ShowerRotate()
     {
         
-        GameObject waShower= GameObject.Find("water" + counter);
         // The tool tips to 85 degrees to pour; the matching Seedha step returns it to 0 before it
         // leaves the screen.
-        iTween.RotateTo(waShower, iTween.Hash("z", 85f, "time", 0.7f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "ShowerParticlesPLay", "oncompletetarget", this.gameObject));
+        iTween.RotateTo(GameObject.Find("water" + counter), iTween.Hash("z", 85f, "time", 0.7f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "ShowerParticlesPLay", "oncompletetarget", this.gameObject));
     }
     public void ShowerParticlesPLay()
     {
         GameObject.Find("WaterP" + counter).GetComponent<ParticleSystem>().Play();
-        GameObject wv = GameObject.Find("waterLayer" + counter);
         // The layer is grown to full scale over 2 seconds while particles play, so the pour
         // visibly fills the bowl before the particles stop.
-        iTween.ScaleTo(wv, iTween.Hash("x", 1f, "y", 1f, "time", 2f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "ShowerSeedha", "oncompletetarget", this.gameObject));
+        iTween.ScaleTo(GameObject.Find("waterLayer" + counter), iTween.Hash("x", 1f, "y", 1f, "time", 2f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "ShowerSeedha", "oncompletetarget", this.gameObject));
     }
     public void ShowerSeedha()
     {
         GameObject.Find("WaterP" + counter).GetComponent<ParticleSystem>().Stop();
         GameObject.Find("tasksound").GetComponent<AudioSource>().Play();
         GameObject.Find("spiral5").GetComponent<ParticleSystem>().Play();
-        GameObject wsh = GameObject.Find("water" + counter);
-        iTween.RotateTo(wsh, iTween.Hash("z", 0f, "time", 0.7f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "ShowerOut", "oncompletetarget", this.gameObject));
+        iTween.RotateTo(GameObject.Find("water" + counter), iTween.Hash("z", 0f, "time", 0.7f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "ShowerOut", "oncompletetarget", this.gameObject));
 
     }
     public void ShowerOut()
     {
-        GameObject o1 = GameObject.Find("water" + counter);
-        iTween.MoveTo(o1, iTween.Hash("x", 13f, "y", -1.37f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "FloorIn", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("water" + counter), iTween.Hash("x", 13f, "y", -1.37f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "FloorIn", "oncompletetarget", this.gameObject));
     }
     public void FloorIn()
     {
-        GameObject o2 = GameObject.Find("floor" + counter);
         // Same slot to the right of the bowl as the water tool, so each pour uses that spot in
         // turn.
-        iTween.MoveTo(o2, iTween.Hash("x", 3.64f, "y", -1.42f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "addDrag3", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("floor" + counter), iTween.Hash("x", 3.64f, "y", -1.42f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "addDrag3", "oncompletetarget", this.gameObject));
     }
     public void addDrag3()
     {
@@ -125,34 +117,29 @@ public class scene2 : MonoBehaviour {
     }
     public void FloorRotate()
     {
-        GameObject flo = GameObject.Find("floor" + counter);
-        iTween.RotateTo(flo, iTween.Hash("z", 85f, "time", 0.7f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "FloorParticlesPlay", "oncompletetarget", this.gameObject));
+        iTween.RotateTo(GameObject.Find("floor" + counter), iTween.Hash("z", 85f, "time", 0.7f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "FloorParticlesPlay", "oncompletetarget", this.gameObject));
     }
     
     public void FloorParticlesPlay()
     {
         GameObject.Find("FloorP" + counter).GetComponent<ParticleSystem>().Play();
-        GameObject flay = GameObject.Find("floorLayer" + counter);
-        iTween.ScaleTo(flay, iTween.Hash("x", 1f, "y", 1f, "time", 2f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "FloorSeedha", "oncompletetarget", this.gameObject));
+        iTween.ScaleTo(GameObject.Find("floorLayer" + counter), iTween.Hash("x", 1f, "y", 1f, "time", 2f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "FloorSeedha", "oncompletetarget", this.gameObject));
     }
     public void FloorSeedha()
     {
         GameObject.Find("FloorP" + counter).GetComponent<ParticleSystem>().Stop();
         GameObject.Find("goodworksound").GetComponent<AudioSource>().Play();
         GameObject.Find("Hit4").GetComponent<ParticleSystem>().Play();
-        GameObject flo1 = GameObject.Find("floor" + counter);
-        iTween.RotateTo(flo1, iTween.Hash("z", 0f, "time", 0.7f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "FloorOut", "oncompletetarget", this.gameObject));
+        iTween.RotateTo(GameObject.Find("floor" + counter), iTween.Hash("z", 0f, "time", 0.7f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "FloorOut", "oncompletetarget", this.gameObject));
     }
     public void FloorOut()
     {
-        GameObject o3 = GameObject.Find("floor" + counter);
         // x 13 is off screen to the right, the exit point shared by every tool and button here.
-        iTween.MoveTo(o3, iTween.Hash("x", 13f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "ColourIn", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("floor" + counter), iTween.Hash("x", 13f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "ColourIn", "oncompletetarget", this.gameObject));
     }
     public void ColourIn()
     {
-        GameObject o4 = GameObject.Find("colour" + counter);
-        iTween.MoveTo(o4, iTween.Hash("x", 3.57f, "y", -2f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "ColourButtonTrue", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("colour" + counter), iTween.Hash("x", 3.57f, "y", -2f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "ColourButtonTrue", "oncompletetarget", this.gameObject));
     }
     public void ColourButtonTrue()
     {
@@ -174,8 +161,7 @@ public class scene2 : MonoBehaviour {
     
     public void ColourButtonMove()
     {
-        GameObject CButton = GameObject.Find("ColourButton" + counter);
-        iTween.MoveTo(CButton, iTween.Hash("x", 13f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "addDrag5", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("ColourButton" + counter), iTween.Hash("x", 13f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "addDrag5", "oncompletetarget", this.gameObject));
     }
     public void addDrag5()
     {
@@ -184,14 +170,12 @@ public class scene2 : MonoBehaviour {
     }
     public void ColourRotate()
     {
-        GameObject col = GameObject.Find("colour" + counter);
-        iTween.RotateTo(col, iTween.Hash("z", 85f, "time", 0.7f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "ColourParticlesPlay", "oncompletetarget", this.gameObject));
+        iTween.RotateTo(GameObject.Find("colour" + counter), iTween.Hash("z", 85f, "time", 0.7f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "ColourParticlesPlay", "oncompletetarget", this.gameObject));
     }
     public void ColourParticlesPlay()
     {
         GameObject.Find("ColourP" + counter).GetComponent<ParticleSystem>().Play();
-        GameObject layer = GameObject.Find("CLayer" + counter);
-        iTween.ScaleTo(layer, iTween.Hash("x", 1f, "y", 1f, "time", 2f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "ColourSeedha", "oncompletetarget", this.gameObject));
+        iTween.ScaleTo(GameObject.Find("CLayer" + counter), iTween.Hash("x", 1f, "y", 1f, "time", 2f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "ColourSeedha", "oncompletetarget", this.gameObject));
     }
     public void ColourSeedha()
     {
@@ -201,13 +185,11 @@ public class scene2 : MonoBehaviour {
         // Setting alpha to 1 reveals the finished bowl's top sprite only once the colour pour
         // ends.
         GameObject.Find("AnLayer" + counter).GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-        GameObject col = GameObject.Find("colour" + counter);
-        iTween.RotateTo(col, iTween.Hash("z", 0f, "time", 0.7f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "ColourOut", "oncompletetarget", this.gameObject));
+        iTween.RotateTo(GameObject.Find("colour" + counter), iTween.Hash("z", 0f, "time", 0.7f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "ColourOut", "oncompletetarget", this.gameObject));
     }
     public void ColourOut()
     {
-        GameObject col = GameObject.Find("colour" + counter);
-        iTween.MoveTo(col, iTween.Hash("x", 13f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "BeaterIn", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("colour" + counter), iTween.Hash("x", 13f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "BeaterIn", "oncompletetarget", this.gameObject));
     }
     public void BeaterIn()
     {
@@ -228,10 +210,9 @@ public class scene2 : MonoBehaviour {
     }
     public void BowlOut()
     {
-        GameObject o2 = GameObject.Find("bowl" + counter);
         // Only y is moved, dropping the bowl below view; its oncomplete calls BowlIn again, which
         // is what advances counter to the next bowl.
-        iTween.MoveTo(o2, iTween.Hash( "y", -6f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "BowlIn", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("bowl" + counter), iTween.Hash( "y", -6f, "time", 1f, "easeType", iTween.EaseType.linear, "oncomplete", "BowlIn", "oncompletetarget", this.gameObject));
     }
 
     public void Step20()
